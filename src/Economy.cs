@@ -29,6 +29,23 @@ public class Economy : MonoBehaviour {
         // Set in Start, so instance is null for anything that reads it earlier.
         Instance = this;
         UnlockAll();
+        UnlockStored(VideosIcon);
+        UnlockStored(LockIcons);
+    }
+
+    /// <summary>
+    /// Unlocks again the items whose scene-and-name key yes() stored on an earlier visit.
+    /// </summary>
+    void UnlockStored(GameObject[] icons)
+    {
+        for (int i = 0; i < icons.Length; i++)
+        {
+            if (PlayerPrefs.GetInt(SceneManager.GetActiveScene().name + icons[i].name) == 1)
+            {
+                icons[i].transform.parent.gameObject.GetComponent<Button>().interactable = true;
+                icons[i].SetActive(false);
+            }
+        }
     }
 
     public void UnlockAll()
@@ -75,6 +92,22 @@ public class Economy : MonoBehaviour {
             VarificationPanel.SetActive(true);
         }
     }
+    /// <summary>
+    /// A video item: the clicked item is remembered, and the rewarded video's reward comes back
+    /// here as VideoWatches.
+    /// </summary>
+    public void UnlockByVideo()
+    {
+        go = EventSystem.current.currentSelectedGameObject;
+        WatchRewardedVideoCaller.callBackObject = gameObject;
+    }
+
+    void VideoWatches()
+    {
+        coin = 0;
+        yes();
+    }
+
     public void yes()
     {
         // Unlock key is scene name plus object name, so same-named items in different scenes are

@@ -28,8 +28,6 @@ public class StraightCllision : MonoBehaviour
                 other.transform.GetChild(i).GetComponent<SpriteRenderer>().color = Color.gray;
             }
 
-            // In the code shown, StraighterDrag only ever sets isUP to false; it never sets it to
-            // true.
             yield return new WaitUntil(() => StraighterDrag.isUP == true);
             StraighterDrag.isUP = false;
             transform.parent.gameObject.GetComponent<BoxCollider2D>().enabled = false;

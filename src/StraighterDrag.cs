@@ -121,6 +121,7 @@ public class StraighterDrag : MonoBehaviour
 
             }
             ReturnTool();
+            isUP = true;
         }
         else
         {

@@ -203,7 +203,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level2.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level2[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -232,7 +232,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level3.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level3[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -259,7 +259,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level4.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level4[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -287,7 +287,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level5.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level5[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -317,7 +317,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level6.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level6[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -345,7 +345,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level7.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level7[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -370,7 +370,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level8.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level8[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -395,7 +395,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level9.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level9[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -420,7 +420,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level10.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level10[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -446,7 +446,7 @@ public class challangeVarifaction : MonoBehaviour
             {
                 for (int i = 0; i < level11.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level11[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -469,9 +469,9 @@ public class challangeVarifaction : MonoBehaviour
 
             else if (PlayerPrefs.GetInt("LevelNumber") == 12)
             {
-                for (int i = 0; i < level11.Length; ++i)
+                for (int i = 0; i < level12.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level12[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -493,9 +493,9 @@ public class challangeVarifaction : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("LevelNumber") == 13)
             {
-                for (int i = 0; i < level11.Length; ++i)
+                for (int i = 0; i < level13.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level13[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -517,9 +517,9 @@ public class challangeVarifaction : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("LevelNumber") == 14)
             {
-                for (int i = 0; i < level11.Length; ++i)
+                for (int i = 0; i < level14.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level14[i].activeSelf == true)
                     {
                         count += 1;
                     }
@@ -541,9 +541,9 @@ public class challangeVarifaction : MonoBehaviour
             }
             else if (PlayerPrefs.GetInt("LevelNumber") == 15)
             {
-                for (int i = 0; i < level11.Length; ++i)
+                for (int i = 0; i < level15.Length; ++i)
                 {
-                    if (level1[i].activeSelf == true)
+                    if (level15[i].activeSelf == true)
                     {
                         count += 1;
                     }
