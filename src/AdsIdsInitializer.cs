@@ -31,7 +31,7 @@ public class AdsIdsInitializer : MonoBehaviour
         string json = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, FileName));
         AdsIdsDescriptor descriptor = JsonMapper.ToObject<AdsIdsDescriptor>(json);
         descriptor.Print();
-        instance = descriptor.Items.Find(item => item.app_Id == Application.identifier) ?? new AdIdsObject();
+        instance = descriptor.Items.Find(item => item.app_Id == Application.identifier);
         _lovinid = instance.LovinID;
         _ironId = instance.ironSourceId;
         JsonData data = JsonMapper.ToObject(json);

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Reflection;
 using System.Linq;
 using Example;
 using UnityEngine;
@@ -16,10 +18,38 @@ namespace Tests
         protected readonly List<string> Printed = new List<string>();
         protected readonly GameHost Host;
 
-        protected Play()
+        protected Play(string prefsFile = null)
         {
+            RestartStatics();
             Engine.Output = Printed.Add;
-            Host = new GameHost();
+            Host = new GameHost(prefsFile);
+        }
+
+        /// <summary>
+        /// The game's static fields as a new process has them.
+        /// </summary>
+        static void RestartStatics()
+        {
+            foreach (Type type in typeof(GameManager).Assembly.GetTypes())
+            {
+                foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                {
+                    if (!field.IsLiteral && !field.IsInitOnly)
+                    {
+                        field.SetValue(null, field.FieldType.IsValueType ? Activator.CreateInstance(field.FieldType) : null);
+                    }
+                }
+                type.TypeInitializer?.Invoke(null, null);
+            }
+        }
+
+        /// <summary>
+        /// From the menu through the Selection screen into the Salon, with the character and level.
+        /// </summary>
+        protected void ToSalon(int character = 1, int level = 1)
+        {
+            Do("click Play", "click Character" + character, "click Level" + level);
+            Assert.Equal("Salon", Engine.ActiveScene);
         }
 
         protected void Do(params string[] commands)
