@@ -164,6 +164,7 @@ public static class IronSourceEvents
             onRewardedVideoAdEndedEvent?.Invoke();
             onRewardedVideoAdRewardedEvent?.Invoke(new IronSourcePlacement("Virtual Item", 1));
             onRewardedVideoAdClosedEvent?.Invoke();
+            onRewardedVideoAvailabilityChangedEvent?.Invoke(false);
         }
         else
         {
