@@ -123,60 +123,47 @@ namespace Example
         static void Panels(GameManager gm, Economy economy)
         {
             var panels = new List<GameObject>();
-            GameObject Panel(string name, string button, Action open)
+            GameObject Panel(string name, string button, Action open, string choice = null, int count = 0, Action<int> pick = null)
             {
                 GameObject panel = Obj(name, null, 0, 0, false);
                 panels.Add(panel);
                 Button(button, null, open);
-                return panel;
-            }
-            void Choices(GameObject panel, string method, int count, Action<int> pick)
-            {
                 for (int i = 0; i < count; i++)
                 {
-                    int choice = i;
-                    Button(method + i, panel.transform, () => pick(choice));
+                    int number = i;
+                    Button(choice + i, panel.transform, () => pick(number));
                 }
+                return panel;
             }
-            gm.Decoration = Panel("StylePanel", "BrushDecoration", gm.BrushDecoration);
-            Choices(gm.Decoration, "BrushStyle", 7, gm.BrushStyle);
-            gm.ColorPanel = Panel("ColorPanel", "spraycolor_Btn", gm.spraycolor_Btn);
-            Choices(gm.ColorPanel, "HairColor", 7, gm.HairColor);
-            gm.EyeBrowPanel = Panel("EyeBrowPanel", "EyeBrowButton", gm.EyeBrowButton);
-            Choices(gm.EyeBrowPanel, "EyeBrowSelect", 11, gm.EyeBrowSelect);
+            gm.Decoration = Panel("StylePanel", "BrushDecoration", gm.BrushDecoration, "BrushStyle", 7, gm.BrushStyle);
+            gm.ColorPanel = Panel("ColorPanel", "spraycolor_Btn", gm.spraycolor_Btn, "HairColor", 7, gm.HairColor);
+            gm.EyeBrowPanel = Panel("EyeBrowPanel", "EyeBrowButton", gm.EyeBrowButton, "EyeBrowSelect", 11, gm.EyeBrowSelect);
             Button("EyeLashesButton", null, gm.EyeLashesButton);
-            gm.BlushOnPanel = Panel("BlushPanel", "BlushOnButton", gm.BlushOnButton);
-            Choices(gm.BlushOnPanel, "BlushONSelect", 9, gm.BlushONSelect);
-            gm.OpenEyeShadePanel = Panel("EyeShadePanel", "EyeShadeOnButton", gm.EyeShadeOnButton);
-            Choices(gm.OpenEyeShadePanel, "EyeShadeSelect", 11, gm.EyeShadeSelect);
-            gm.CloseLipsShadePanel = Panel("LipsPanel", "LipstickOnButton", gm.LipstickOnButton);
-            Choices(gm.CloseLipsShadePanel, "LipstickShadeSelect", 11, gm.LipstickShadeSelect);
-            gm.LensShadePanel = Panel("LensPanel", "LensOnButton", gm.LensOnButton);
-            Choices(gm.LensShadePanel, "LensShadeSelect", 11, gm.LensShadeSelect);
-            gm.EyeLashesShadePanel = Panel("LashesPanel", "LashEywOnButton", gm.LashEywOnButton);
-            Choices(gm.EyeLashesShadePanel, "LashesShadeSelect", 9, gm.LashesShadeSelect);
-            gm.basepanel = Panel("BasePanel", "BaseOnButton", gm.BaseOnButton);
-            Choices(gm.basepanel, "BaseShadeSelect", 3, gm.BaseShadeSelect);
-            gm.Jwelrypanel = Panel("JewelleryPanel", "JwelryOnButton", gm.JwelryOnButton);
-            Choices(gm.Jwelrypanel, "JwelrySelect", 11, gm.JwelrySelect);
-            gm.Dresspanel = Panel("DressPanel", "DressOnButton", gm.DressOnButton);
-            Choices(gm.Dresspanel, "DressColor", 7, gm.DressColor);
-            gm.decopanel = Panel("DecorationPanel", "DecorationOnButton", gm.DecorationOnButton);
-            Choices(gm.decopanel, "DecoSelect", 11, gm.DecoSelect);
+            gm.BlushOnPanel = Panel("BlushPanel", "BlushOnButton", gm.BlushOnButton, "BlushONSelect", 9, gm.BlushONSelect);
+            gm.OpenEyeShadePanel = Panel("EyeShadePanel", "EyeShadeOnButton", gm.EyeShadeOnButton, "EyeShadeSelect", 11, gm.EyeShadeSelect);
+            gm.CloseLipsShadePanel = Panel("LipsPanel", "LipstickOnButton", gm.LipstickOnButton, "LipstickShadeSelect", 11, gm.LipstickShadeSelect);
+            gm.LensShadePanel = Panel("LensPanel", "LensOnButton", gm.LensOnButton, "LensShadeSelect", 11, gm.LensShadeSelect);
+            gm.EyeLashesShadePanel = Panel("LashesPanel", "LashEywOnButton", gm.LashEywOnButton, "LashesShadeSelect", 9, gm.LashesShadeSelect);
+            gm.basepanel = Panel("BasePanel", "BaseOnButton", gm.BaseOnButton, "BaseShadeSelect", 3, gm.BaseShadeSelect);
+            gm.Jwelrypanel = Panel("JewelleryPanel", "JwelryOnButton", gm.JwelryOnButton, "JwelrySelect", 11, gm.JwelrySelect);
+            gm.Dresspanel = Panel("DressPanel", "DressOnButton", gm.DressOnButton, "DressColor", 7, gm.DressColor);
+            gm.decopanel = Panel("DecorationPanel", "DecorationOnButton", gm.DecorationOnButton, "DecoSelect", 11, gm.DecoSelect);
             gm.panel = panels.ToArray();
 
             GameObject videoPopup = VideoPopup();
-            GameObject CoinLock(string item, int price)
+            GameObject Lock(string item, string icon, Action unlock)
             {
                 GameObject itemButton = Find(item);
                 itemButton.GetComponent<Button>().interactable = false;
-                return Button(item + "Lock", itemButton.transform, () => economy.UnlockItem(price)).gameObject;
+                return Button(item + icon, itemButton.transform, unlock).gameObject;
+            }
+            GameObject CoinLock(string item, int price)
+            {
+                return Lock(item, "Lock", () => economy.UnlockItem(price));
             }
             GameObject VideoLock(string item)
             {
-                GameObject itemButton = Find(item);
-                itemButton.GetComponent<Button>().interactable = false;
-                return Button(item + "Video", itemButton.transform, () => { economy.UnlockByVideo(); videoPopup.SetActive(true); }).gameObject;
+                return Lock(item, "Video", () => { economy.UnlockByVideo(); videoPopup.SetActive(true); });
             }
             economy.LockIcons = new[] { CoinLock("DressColor5", -20), CoinLock("JwelrySelect10", -30) };
             economy.VideosIcon = new[] { VideoLock("DressColor6"), VideoLock("DecoSelect10") };
@@ -229,29 +216,25 @@ namespace Example
                 made[i] = tool;
             }
 
-            DragTool scissors = made[0].AddComponent<DragTool>();
-            (scissors.Cut1, scissors.Cut2, scissors.Cut3) = (cuts[0][0], cuts[0][1], cuts[0][2]);
-            (scissors.SR, scissors.SsR, scissors.ToolStop, scissors.TimeToReactiveTheTool, scissors.TimePutTheToolBack) = (scroll, snap, stops, 1f, 0.5f);
-
-            SprayDrag spray = made[1].AddComponent<SprayDrag>();
-            (spray.Cut1, spray.Cut2, spray.Cut3) = (cuts[1][0], cuts[1][1], cuts[1][2]);
-            (spray.SR, spray.SsR, spray.ToolStop, spray.TimeToReactiveTheTool, spray.TimePutTheToolBack) = (scroll, snap, stops, 1f, 0.5f);
-            SprayCollision sprayTip = made[1].transform.GetChild(0).gameObject.AddComponent<SprayCollision>();
-            (sprayTip.Cut1, sprayTip.Cut2, sprayTip.Cut3) = (cuts[1][0], cuts[1][1], cuts[1][2]);
-
-            StraighterDrag straightener = made[2].AddComponent<StraighterDrag>();
-            (straightener.Cut1, straightener.Cut2, straightener.Cut3) = (cuts[2][0], cuts[2][1], cuts[2][2]);
-            (straightener.SR, straightener.SsR, straightener.ToolStop, straightener.TimeToReactiveTheTool, straightener.TimePutTheToolBack) = (scroll, snap, stops, 1f, 0.5f);
-            StraightCllision straightTip = made[2].transform.GetChild(0).gameObject.AddComponent<StraightCllision>();
-            (straightTip.Cut1, straightTip.Cut2, straightTip.Cut3) = (cuts[2][0], cuts[2][1], cuts[2][2]);
-
-            CurlyDrag curler = made[3].AddComponent<CurlyDrag>();
-            (curler.Cut1, curler.Cut2, curler.Cut3) = (cuts[3][0], cuts[3][1], cuts[3][2]);
-            (curler.SR, curler.SsR, curler.ToolStop, curler.TimeToReactiveTheTool, curler.TimePutTheToolBack) = (scroll, snap, stops, 1f, 0.5f);
-
+            // The five drag scripts are separate classes with the same fields, set here by name
+            // as Unity's inspector sets them.
+            void Wire(dynamic tool, int i)
+            {
+                (tool.Cut1, tool.Cut2, tool.Cut3) = (cuts[i][0], cuts[i][1], cuts[i][2]);
+                (tool.SR, tool.SsR, tool.ToolStop, tool.TimeToReactiveTheTool, tool.TimePutTheToolBack) = (scroll, snap, stops, 1f, 0.5f);
+            }
+            void WireTip(dynamic tip, int i)
+            {
+                (tip.Cut1, tip.Cut2, tip.Cut3) = (cuts[i][0], cuts[i][1], cuts[i][2]);
+            }
+            Wire(made[0].AddComponent<DragTool>(), 0);
+            Wire(made[1].AddComponent<SprayDrag>(), 1);
+            WireTip(made[1].transform.GetChild(0).gameObject.AddComponent<SprayCollision>(), 1);
+            Wire(made[2].AddComponent<StraighterDrag>(), 2);
+            WireTip(made[2].transform.GetChild(0).gameObject.AddComponent<StraightCllision>(), 2);
+            Wire(made[3].AddComponent<CurlyDrag>(), 3);
             ColorSprawDrag colorSpray = made[4].AddComponent<ColorSprawDrag>();
-            (colorSpray.Cut1, colorSpray.Cut2, colorSpray.Cut3) = (cuts[4][0], cuts[4][1], cuts[4][2]);
-            (colorSpray.SR, colorSpray.SsR, colorSpray.ToolStop, colorSpray.TimeToReactiveTheTool, colorSpray.TimePutTheToolBack) = (scroll, snap, stops, 1f, 0.5f);
+            Wire(colorSpray, 4);
             colorSpray.colorselection = gm.ColorPanel;
             Button("Colorshow", null, colorSpray.Colorshow);
 
