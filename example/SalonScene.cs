@@ -42,7 +42,7 @@ namespace Example
             Panels(gm, economy);
             Toolbar(gm);
             Challenge(sections);
-            Purchases(economy);
+            Button("UnlockAll", null, economy.UnlockAll);
             Button("Home", null, gm.Home);
         }
 
@@ -153,7 +153,7 @@ namespace Example
             GameObject videoPopup = VideoPopup();
             GameObject Lock(string item, string icon, Action unlock)
             {
-                GameObject itemButton = Find(item);
+                GameObject itemButton = Engine.Find(item);
                 itemButton.GetComponent<Button>().interactable = false;
                 return Button(item + icon, itemButton.transform, unlock).gameObject;
             }
@@ -174,18 +174,6 @@ namespace Example
             Button("no", economy.VarificationPanel.transform, () => economy.VarificationPanel.SetActive(false));
         }
 
-        static GameObject Find(string name)
-        {
-            foreach (GameObject go in Engine.Objects)
-            {
-                if (go.name == name)
-                {
-                    return go;
-                }
-            }
-            return null;
-        }
-
         /// <summary>
         /// The toolbar at y = -2.5: a slot per tool, the tool in it (hidden until its button), the
         /// tool's tip as its first child half a unit above it, and its three Cut animators.
@@ -200,11 +188,12 @@ namespace Example
             string[] tips = { "Scessor", "Grow", "Straightner", "curly", "SprayColor" };
             string[] selects = { "Scesor_Select", "Spray_Select", "Straight_Select", "curl_Select", "spray_Select" };
             var made = new GameObject[5];
+            var icons = new GameObject[5];
             var cuts = new Animator[5][];
             for (int i = 0; i < 5; i++)
             {
                 GameObject slot = Obj(tools[i] + "Slot", bar.transform, -1.6f + 0.8f * i, -2.5f);
-                Renderer(selects[i], slot.transform, selects[i], slot.transform.position.x, -2.5f);
+                icons[i] = Renderer(selects[i], slot.transform, selects[i], slot.transform.position.x, -2.5f).gameObject;
                 GameObject tool = Obj(tools[i], slot.transform, slot.transform.position.x, -2.5f, false);
                 tool.AddComponent<Image>().sprite = new Sprite(tools[i]);
                 Box<BoxCollider2D>(tool, 0.6f, 0.6f);
@@ -239,7 +228,7 @@ namespace Example
             Button("Colorshow", null, colorSpray.Colorshow);
 
             (gm.Scesor, gm.Spray, gm.Straight, gm.curl, gm.spray) = (made[0], made[1], made[2], made[3], made[4]);
-            (gm.Scesor_Select, gm.Spray_Select, gm.Straight_Select, gm.curl_Select, gm.spray_Select) = (Find(selects[0]), Find(selects[1]), Find(selects[2]), Find(selects[3]), Find(selects[4]));
+            (gm.Scesor_Select, gm.Spray_Select, gm.Straight_Select, gm.curl_Select, gm.spray_Select) = (icons[0], icons[1], icons[2], icons[3], icons[4]);
             Button("Scesor_Btn", null, gm.Scesor_Btn);
             Button("Spray_Btn", null, gm.Spray_Btn);
             Button("Straight_Btn", null, gm.Straight_Btn);
@@ -277,11 +266,6 @@ namespace Example
             Button("okfail", challenge.GameOverScreen.transform, challenge.okfail);
             Button("done", null, challenge.done);
             Button("ImgReplace", null, challenge.ImgReplace);
-        }
-
-        static void Purchases(Economy economy)
-        {
-            Button("UnlockAll", null, economy.UnlockAll);
         }
     }
 }
