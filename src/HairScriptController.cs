@@ -15,26 +15,22 @@ public class HairScriptController : MonoBehaviour
 
     public IEnumerator CuttingFunction(float time)
     {
-        yield return new WaitForSeconds(time);
-        ShowLook(1);
+        return ShowLook(time, 1);
     }
 
     public IEnumerator GrowFunction(float time)
     {
-        yield return new WaitForSeconds(time);
-        ShowLook(0);
+        return ShowLook(time, 0);
     }
 
     public IEnumerator StraightFunction(float time)
     {
-        yield return new WaitForSeconds(time);
-        ShowLook(2);
+        return ShowLook(time, 2);
     }
 
     public IEnumerator CuralFunction(float time)
     {
-        yield return new WaitForSeconds(time);
-        ShowLook(3);
+        return ShowLook(time, 3);
     }
 
     /// <summary>
@@ -49,8 +45,9 @@ public class HairScriptController : MonoBehaviour
         }
     }
 
-    void ShowLook(int look)
+    IEnumerator ShowLook(float time, int look)
     {
+        yield return new WaitForSeconds(time);
         for (int i = 0; i < transform.childCount; i++)
         {
             transform.GetChild(i).gameObject.SetActive(i == look);
