@@ -148,11 +148,12 @@ public class SicssorCollision : MonoBehaviour
         }
     }
     /// <summary>
-    /// Called when a tool is picked up, so coroutines still running here stop before a new drag
-    /// begins.
+    /// Called when a tool is picked up, so coroutines still running here stop and no section from
+    /// an earlier drag is kept before a new drag begins.
     /// </summary>
     public void StopCourtine()
     {
         StopAllCoroutines();
+        curHair = null;
     }
 }

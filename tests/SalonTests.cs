@@ -77,6 +77,7 @@ namespace Tests
         public void ADropOnNoHairOnlySendsTheToolBack()
         {
             ToSalon();
+            Do("click Scesor_Btn", "drag Scissors -1.8 1.5", "wait 3", "click Spray_Btn", "drag GrowSpray -1.8 1.5", "wait 3");
             Do("click Scesor_Btn", "drag Scissors 1.5 -1", "wait 3");
             foreach (string section in Scenes.Sections)
             {
