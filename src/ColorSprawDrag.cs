@@ -52,6 +52,8 @@ public class ColorSprawDrag : MonoBehaviour {
 		SR.enabled = false;
 		SsR.enabled = false;
 		this.transform.GetChild (0).GetComponent<SicssorCollision> ().StopCourtine ();
+		// A return still queued from a drop on no hair would pull the tool home during this drag.
+		CancelInvoke ();
         screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         // The offset keeps the grab point under the finger. Without it the tool's pivot would jump
         // to the touch position.

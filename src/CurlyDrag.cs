@@ -44,6 +44,8 @@ public class CurlyDrag : MonoBehaviour {
 		SR.enabled = false;
 		SsR.enabled = false;
 		this.transform.GetChild (0).GetComponent<SicssorCollision> ().StopCourtine ();
+		// A return still queued from a drop on no hair would pull the tool home during this drag.
+		CancelInvoke ();
         screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
         // All ToolStop colliders are switched off while dragging so they cannot block the hair
@@ -148,11 +150,13 @@ public class CurlyDrag : MonoBehaviour {
 		SR.enabled = true;
 		SsR.enabled = true;
         GetComponent<BoxCollider2D>().enabled = true;
-        // Only the first ToolStop is turned back on, and only when its object has fewer than 2
-        // children. The rest stay disabled after a drag.
-        if (ToolStop[0].transform.childCount < 2)
+        // Each ToolStop is turned back on when its object has fewer than 2 children.
+        for (int i = 0; i < ToolStop.Length; i++)
         {
-            ToolStop[0].enabled = true;
+            if (ToolStop[i].transform.childCount < 2)
+            {
+                ToolStop[i].enabled = true;
+            }
         }
     }
    

@@ -80,59 +80,64 @@ public class Drag : MonoBehaviour {
 
 		// These are independent ifs, so several flags set at once run several cuts, and each one
 		// schedules its own return and swap.
-		if (ToolOther.CutHair1) 
+		// The flags are read as the release finds them: the first cut deactivates the tool, and
+		// the exits that this brings may clear the flags of the other strands it touches.
+		bool[] cut = { ToolOther.CutHair0, ToolOther.CutHair1, ToolOther.CutHair2, ToolOther.CutHair3, ToolOther.CutHair4,
+		    ToolOther.CutHair5, ToolOther.CutHair6, ToolOther.CutHair7, ToolOther.CutHair8, ToolOther.CutHair9,
+		    ToolOther.CutHair10, ToolOther.CutHair11, ToolOther.CutHair12, ToolOther.CutHair13, ToolOther.CutHair14 };
+		if (cut[1]) 
 		{
 			Cut_The_Hair_1 ();
 		}
-		if (ToolOther.CutHair2) 
+		if (cut[2]) 
 		{
 			Cut_The_Hair_2 ();
 		}
-		if (ToolOther.CutHair3) 
+		if (cut[3]) 
 		{
 			Cut_The_Hair_3 ();
 		}
-		if (ToolOther.CutHair4) 
+		if (cut[4]) 
 		{
 			Cut_The_Hair_4 ();
 		}
-		if (ToolOther.CutHair5) 
+		if (cut[5]) 
 		{
 			Cut_The_Hair_5 ();
 		}
-		if (ToolOther.CutHair6) 
+		if (cut[6]) 
 		{
 			Cut_The_Hair_6 ();
 		}
-		if (ToolOther.CutHair7) 
+		if (cut[7]) 
 		{
 			Cut_The_Hair_7 ();
 		}
-		if (ToolOther.CutHair8) 
+		if (cut[8]) 
 		{
 			Cut_The_Hair_8 ();
 		}
-		if (ToolOther.CutHair9) 
+		if (cut[9]) 
 		{
 			Cut_The_Hair_9 ();
 		}
-		if (ToolOther.CutHair10) 
+		if (cut[10]) 
 		{
 			Cut_The_Hair_10 ();
 		}
-		if (ToolOther.CutHair11) 
+		if (cut[11]) 
 		{
 			Cut_The_Hair_11 ();
 		}
-		if (ToolOther.CutHair12) 
+		if (cut[12]) 
 		{
 			Cut_The_Hair_12 ();
 		}
-		if (ToolOther.CutHair13) 
+		if (cut[13]) 
 		{
 			Cut_The_Hair_13 ();
 		}
-		if (ToolOther.CutHair14) 
+		if (cut[14]) 
 		{
 			Cut_The_Hair_14 ();
 		}

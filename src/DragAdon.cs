@@ -5,10 +5,9 @@ using UnityEngine;
 /// </summary>
 public class DragAdon : MonoBehaviour {
 	/// <summary>
-	/// Static, so one flag is shared by every DragAdon instance; a contact on any of them sets it
-	/// for all.
+	/// Set while this add-on touches the face; each add-on has its own.
 	/// </summary>
-	public static bool isUP = false;
+	public bool isUP = false;
 	private Vector3 screenPoint;
 	private Vector3 offset;
 	

@@ -87,84 +87,91 @@ public class DragStraight : MonoBehaviour {
 		}
 		 // Every flag that is set fires its cut, so several true flags schedule several returns
 		 // and layer hides.
-		 if (ToolStraight.CutHair1)
+        // The flags are read as the release finds them: the first cut deactivates the tool, and
+        // the exits that this brings may clear the flags of the other strands it touches.
+        bool[] cut = { ToolStraight.CutHair0, ToolStraight.CutHair1, ToolStraight.CutHair2, ToolStraight.CutHair3, ToolStraight.CutHair4,
+            ToolStraight.CutHair5, ToolStraight.CutHair6, ToolStraight.CutHair7, ToolStraight.CutHair8, ToolStraight.CutHair9,
+            ToolStraight.CutHair10, ToolStraight.CutHair11, ToolStraight.CutHair12, ToolStraight.CutHair13, ToolStraight.CutHair14,
+            ToolStraight.CutHair15, ToolStraight.CutHair16, ToolStraight.CutHair17, ToolStraight.CutHair18, ToolStraight.CutHair19,
+            ToolStraight.CutHair20 };
+		 if (cut[1])
         {
             Cut_The_Hair_1();
         }
-        if (ToolStraight.CutHair2)
+        if (cut[2])
         {
             Cut_The_Hair_2();
         }
-        if (ToolStraight.CutHair3)
+        if (cut[3])
         {
             Cut_The_Hair_3();
         }
-        if (ToolStraight.CutHair4)
+        if (cut[4])
         {
             Cut_The_Hair_4();
         }
-        if (ToolStraight.CutHair5)
+        if (cut[5])
         {
             Cut_The_Hair_5();
         }
-        if (ToolStraight.CutHair6)
+        if (cut[6])
         {
             Cut_The_Hair_6();
         }
-        if (ToolStraight.CutHair7)
+        if (cut[7])
         {
             Cut_The_Hair_7();
         }
         // Flags 8 to 20 reuse layers 1 to 7 in turn: 8 maps to 1, 14 to 7, 15 back to 1, 20 to 6.
-        if (ToolStraight.CutHair8)
+        if (cut[8])
         {
             Cut_The_Hair_1();
         }
-        if (ToolStraight.CutHair9)
+        if (cut[9])
         {
             Cut_The_Hair_2();
         }
-        if (ToolStraight.CutHair10)
+        if (cut[10])
         {
             Cut_The_Hair_3();
         }
-        if (ToolStraight.CutHair11)
+        if (cut[11])
         {
             Cut_The_Hair_4();
         }
-        if (ToolStraight.CutHair12)
+        if (cut[12])
         {
             Cut_The_Hair_5();
         }
-        if (ToolStraight.CutHair13)
+        if (cut[13])
         {
             Cut_The_Hair_6();
         }
-        if (ToolStraight.CutHair14)
+        if (cut[14])
         {
             Cut_The_Hair_7();
         }
-        if (ToolStraight.CutHair15)
+        if (cut[15])
         {
             Cut_The_Hair_1();
         }
-        if (ToolStraight.CutHair16)
+        if (cut[16])
         {
             Cut_The_Hair_2();
         }
-        if (ToolStraight.CutHair17)
+        if (cut[17])
         {
             Cut_The_Hair_3();
         }
-        if (ToolStraight.CutHair18)
+        if (cut[18])
         {
             Cut_The_Hair_4();
         }
-        if (ToolStraight.CutHair19)
+        if (cut[19])
         {
             Cut_The_Hair_5();
         }
-        if (ToolStraight.CutHair20)
+        if (cut[20])
         {
             Cut_The_Hair_6();
         }
@@ -178,8 +185,8 @@ public class DragStraight : MonoBehaviour {
     {
         Debug.Log("Cut_The_Hair_1");
         Cut1.gameObject.SetActive(true);
-        // Invoke on a deactivated object does not run its scheduled calls, so this object must be
-        // active again before the Invoke delay elapses for the return to fire.
+        // Invoke still fires on a MonoBehaviour whose GameObject is inactive, so the return below
+        // shows the tool again and the layer hide runs while it is hidden.
         gameObject.SetActive(false);
         Invoke("Return_The_Tool_Back", TimeToReactiveTheTool);
         Invoke("Disable_Hairs_1", TimeToReactiveTheTool);

@@ -62,6 +62,8 @@ public class DragTool : MonoBehaviour {
 		}
 
 		transform.GetChild(0).GetComponent<SicssorCollision> ().StopCourtine();
+		// A return still queued from a drop on no hair would pull the tool home during this drag.
+		CancelInvoke();
 		screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
 		offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 		ScrollSnapRect.IsDrag = true ;
@@ -168,11 +170,14 @@ public class DragTool : MonoBehaviour {
 		GetComponent<BoxCollider2D>().enabled = true;
 
 		print (ToolStop [0].transform.childCount);
-		// The first ToolStop collider is only re-enabled while its object has fewer than 2
-		// children.
-		if (ToolStop [0].transform.childCount < 2) 
+		// Each ToolStop collider that OnMouseDown turned off is re-enabled while its object has
+		// fewer than 2 children.
+		for (int i = 0; i < ToolStop.Length; i++)
 		{
-			ToolStop [0].enabled = true;
+			if (ToolStop [i].transform.childCount < 2) 
+			{
+				ToolStop [i].enabled = true;
+			}
 		}
     }
 }

@@ -93,7 +93,8 @@ public class IronSourceAdsIntitializer : MonoBehaviour
         try
         {
 
-            WatchRewardedVideoCaller.callBackObject.SendMessage("RewardedVideoFailed");
+            if (WatchRewardedVideoCaller.callBackObject != null)
+                WatchRewardedVideoCaller.callBackObject.SendMessage("RewardedVideoFailed");
             ToastHelper.ShowToast("Rewarded Ad Failed", true);
 
         }

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System;
+using System.Globalization;
 using ToastPlugin;
 
 public class LovinAdsInititializer : MonoBehaviour
@@ -27,7 +28,7 @@ public class LovinAdsInititializer : MonoBehaviour
             {
                 char[] delimiter = new char[] { '|' };
                 string[] split = ev.Split(delimiter);
-                double amount = double.Parse(split[1]);
+                double amount = double.Parse(split[1], CultureInfo.InvariantCulture);
                 string currency = split[2];
 
                 // The next rewarded ad is requested before the game is told, so it can load while

@@ -58,6 +58,10 @@ public class SprayDrag : MonoBehaviour
             ToolStop[i].enabled = false;
 
         transform.GetChild(0).GetComponent<SicssorCollision>().StopCourtine();
+        // A contact from an earlier drag that still waits here would act on this drag's release.
+        transform.GetChild(0).GetComponent<SprayCollision>().StopAllCoroutines();
+        // A return still queued from a drop on no hair would pull the tool home during this drag.
+        CancelInvoke();
         screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         // Keeps the grab point under the pointer instead of snapping the tool's centre to it.
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
@@ -97,7 +101,7 @@ public class SprayDrag : MonoBehaviour
         transform.GetChild(0).GetComponent<BoxCollider2D>().enabled = false;
         if (transform.GetChild(0).GetComponent<SicssorCollision>().curHair != null)
         {
-            // Grows with a 0.9 s argument; SprayCollision passes 1.5 for the same call.
+            // Grows with a 0.9 s argument; SprayCollision leaves this section to this call.
             transform.GetChild(0).GetComponent<SicssorCollision>().curHair.GetComponent<HairScriptController>().StartCoroutine(transform.GetChild(0).GetComponent<SicssorCollision>().curHair.GetComponent<HairScriptController>().GrowFunction(.9f));
             transform.gameObject.GetComponent<BoxCollider2D>().enabled = false;
             transform.gameObject.GetComponent<Image>().enabled = false;
@@ -176,11 +180,14 @@ public class SprayDrag : MonoBehaviour
         SR.enabled = true;
         SsR.enabled = true;
         GetComponent<BoxCollider2D>().enabled = true;
-        // ToolStop must hold at least one collider. The first is re-enabled only when its object
-        // has fewer than two children.
-        if (ToolStop[0].transform.childCount < 2)
+        // Each ToolStop collider that OnMouseDown turned off is re-enabled when its object has
+        // fewer than two children.
+        for (int i = 0; i < ToolStop.Length; i++)
         {
-            ToolStop[0].enabled = true;
+            if (ToolStop[i].transform.childCount < 2)
+            {
+                ToolStop[i].enabled = true;
+            }
         }
     }
 }

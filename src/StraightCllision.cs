@@ -44,8 +44,10 @@ public class StraightCllision : MonoBehaviour
             {
                 Cut3.gameObject.SetActive(true);
             }
-            // Runs on the hair's controller so the coroutine outlives the hidden tool.
-            other.GetComponent<HairScriptController>().StartCoroutine(other.GetComponent<HairScriptController>().StraightFunction(1.5f));
+            // Runs on the hair's controller so the coroutine outlives the hidden tool. The release in
+            // StraighterDrag has already straightened the section the tool last touched.
+            if (other.gameObject != GetComponent<SicssorCollision>().curHair)
+                other.GetComponent<HairScriptController>().StartCoroutine(other.GetComponent<HairScriptController>().StraightFunction(1.5f));
             for (int i = 0; i < other.transform.childCount; i++)
             {
                 other.transform.GetChild(i).GetComponent<SpriteRenderer>().color = Color.white;

@@ -58,6 +58,10 @@ public class StraighterDrag : MonoBehaviour
         SsR.enabled = false;
 
         transform.GetChild(0).GetComponent<SicssorCollision>().StopCourtine();
+        // A contact from an earlier drag that still waits here would act on this drag's release.
+        transform.GetChild(0).GetComponent<StraightCllision>().StopAllCoroutines();
+        // A return still queued from a drop on no hair would pull the tool home during this drag.
+        CancelInvoke();
         screenPoint = Camera.main.WorldToScreenPoint(gameObject.transform.position);
         offset = gameObject.transform.position - Camera.main.ScreenToWorldPoint(new Vector3(Input.mousePosition.x, Input.mousePosition.y, screenPoint.z));
 
@@ -94,7 +98,7 @@ public class StraighterDrag : MonoBehaviour
         transform.GetChild(0).GetComponent<BoxCollider2D>().enabled = false;
         if (transform.GetChild(0).GetComponent<SicssorCollision>().curHair != null)
         {
-            // Straightens with a 0.9 s argument; StraightCllision passes 1.5.
+            // Straightens with a 0.9 s argument; StraightCllision leaves this section to this call.
             transform.GetChild(0).GetComponent<SicssorCollision>().curHair.GetComponent<HairScriptController>().StartCoroutine(transform.GetChild(0).GetComponent<SicssorCollision>().curHair.GetComponent<HairScriptController>().StraightFunction(.9f));
             transform.gameObject.GetComponent<BoxCollider2D>().enabled = false;
             transform.gameObject.GetComponent<Image>().enabled = false;
@@ -171,9 +175,12 @@ public class StraighterDrag : MonoBehaviour
         SR.enabled = true;
         SsR.enabled = true;
         GetComponent<BoxCollider2D>().enabled = true;
-        if (ToolStop[0].transform.childCount < 2)
+        for (int i = 0; i < ToolStop.Length; i++)
         {
-            ToolStop[0].enabled = true;
+            if (ToolStop[i].transform.childCount < 2)
+            {
+                ToolStop[i].enabled = true;
+            }
         }
     }
 }

@@ -92,32 +92,35 @@ public class Tool : MonoBehaviour
     private void OnMouseUp()
     {
 
-        if (CutHair1)
+        // The flags are read as the release finds them: the first cut deactivates the tool, and
+        // the exits that this brings may clear the flags of the other strands it touches.
+        bool[] cut = { CutHair0, CutHair1, CutHair2, CutHair3, CutHair4, CutHair5, CutHair6, CutHair7 };
+        if (cut[1])
         {
 
             Cut_The_Hair_1();
         }
-        if (CutHair2)
+        if (cut[2])
         {
             Cut_The_Hair_2();
         }
-        if (CutHair3)
+        if (cut[3])
         {
             Cut_The_Hair_3();
         }
-        if (CutHair4)
+        if (cut[4])
         {
             Cut_The_Hair_4();
         }
-        if (CutHair5)
+        if (cut[5])
         {
             Cut_The_Hair_5();
         }
-        if (CutHair6)
+        if (cut[6])
         {
             Cut_The_Hair_6();
         }
-        if (CutHair7)
+        if (cut[7])
         {
             Cut_The_Hair_7();
         }

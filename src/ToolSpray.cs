@@ -94,72 +94,76 @@ public class ToolSpray : MonoBehaviour
 
         // The flags are not cleared here. Deactivating the tool is expected to end contact with
         // the strands, but a flag stays set if no exit event arrives.
-        if (CutHair1 == true)
+        // They are read as the release finds them: the first cut deactivates the tool, and
+        // the exits that this brings may clear the flags of the other strands it touches.
+        bool[] cut = { CutHair0, CutHair1, CutHair2, CutHair3, CutHair4, CutHair5, CutHair6, CutHair7,
+            CutHair8, CutHair9, CutHair10, CutHair11, CutHair12, CutHair13, CutHair14 };
+        if (cut[1])
         {
             Cut_The_Hair_1();
         }
 
-        if (CutHair2 == true)
+        if (cut[2])
         {
             Cut_The_Hair_2();
         }
 
-        if (CutHair3 == true)
+        if (cut[3])
         {
             Cut_The_Hair_3();
         }
 
-        if (CutHair4 == true)
+        if (cut[4])
         {
             Cut_The_Hair_4();
         }
 
-        if (CutHair5 == true)
+        if (cut[5])
         {
             Cut_The_Hair_5();
         }
 
-        if (CutHair6 == true)
+        if (cut[6])
         {
             Cut_The_Hair_6();
         }
 
-        if (CutHair7 == true)
+        if (cut[7])
         {
             Cut_The_Hair_7();
         }
 
-        if (CutHair8 == true)
+        if (cut[8])
         {
             Cut_The_Hair_8();
         }
 
-        if (CutHair9 == true)
+        if (cut[9])
         {
             Cut_The_Hair_9();
         }
 
-        if (CutHair10 == true)
+        if (cut[10])
         {
             Cut_The_Hair_10();
         }
 
-        if (CutHair11 == true)
+        if (cut[11])
         {
             Cut_The_Hair_11();
         }
 
-        if (CutHair12 == true)
+        if (cut[12])
         {
             Cut_The_Hair_12();
         }
 
-        if (CutHair13 == true)
+        if (cut[13])
         {
             Cut_The_Hair_13();
         }
 
-        if (CutHair14 == true)
+        if (cut[14])
         {
             Cut_The_Hair_14();
         }

@@ -303,7 +303,10 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 				Debug.Log("Ad Skipped");
 				break;
 			case ShowResult.Failed:
-				callBackObject.SendMessage("RewardedVideoFailed");
+				if (callBackObject != null)
+				{
+					callBackObject.SendMessage("RewardedVideoFailed");
+				}
 				ToastHelper.ShowToast("Rewarded Ad Failed", isLong: true);
 				break;
 			}

@@ -168,7 +168,9 @@ public class challangeVarifaction : MonoBehaviour
     /// </summary>
     public void succedlevel()
     {
-       
+        // Each grading counts and scores afresh, so pressing done again is judged on what shows now.
+        count = 0;
+        PlayerPrefs.SetInt("Stars", 0);
 
             if (PlayerPrefs.GetInt("LevelNumber") == 1)
         {

@@ -187,6 +187,11 @@ namespace UnityEngine
             Engine.Invoke(this, methodName, time);
         }
 
+        public void CancelInvoke()
+        {
+            Engine.CancelInvoke(this);
+        }
+
         public Coroutine StartCoroutine(IEnumerator routine)
         {
             return Engine.StartCoroutine(this, routine);
