@@ -28,25 +28,27 @@ namespace Tests
         }
 
         /// <summary>
-        /// Level 12 wants HairLeft2 and HairRight2 cut, HairBack1 straight, HairBack2 curly, the rest
-        /// long, and hair colour 3.
+        /// Levels 4 and 12 want HairLeft2 and HairRight2 cut, HairBack1 straight, HairBack2 curly,
+        /// the rest long; level 4 hair colour 2, level 12 colour 3.
         /// </summary>
-        [Fact]
-        public void TheWantedLooksAndColourGiveOneStarAndSevenCoins()
+        [Theory]
+        [InlineData(4, 2)]
+        [InlineData(12, 3)]
+        public void TheWantedLooksAndColourGiveOneStarAndSevenCoins(int level, int colour)
         {
-            PlayerPrefs.SetInt("Pelrilix", 11);
+            PlayerPrefs.SetInt("Pelrilix", level - 1);
             PlayerPrefs.SetInt("MyCoins", 40);
-            ToSalon(level: 12);
+            ToSalon(level: level);
             Do("click Scesor_Btn", "drag Scissors -1.2 1.5", "wait 3", "drag Scissors 1.8 1.5");
             Do("click Straight_Btn", "drag Straightener -0.6 1.5");
             Do("click curl_Btn", "drag Curler 0.6 1.5");
-            Do("click spraycolor_Btn", "click HairColor3", "wait 3", "click done", "wait 1.1");
+            Do("click spraycolor_Btn", "click HairColor" + colour, "wait 3", "click done", "wait 1.1");
             Assert.True(Shown("CompletePanel"));
             Assert.True(Shown("FillStar0"));
             Assert.False(Shown("FillStar1"));
             Assert.Equal(47, PlayerPrefs.GetInt("MyCoins"));
             Assert.Equal("47", Get("CompleteCoins").GetComponent<Text>().text);
-            Assert.Equal(12, PlayerPrefs.GetInt("Pelrilix"));
+            Assert.Equal(level, PlayerPrefs.GetInt("Pelrilix"));
         }
 
         [Fact]

@@ -139,7 +139,19 @@ namespace Tests
             Get("StartUp").SendMessage("onAppLovinEventReceived", "REWARDAPPROVEDINFO|lots|coins");
             Assert.Equal(0, receiver.Watched);
             Assert.Contains(Printed, l => l.StartsWith("Error: function not set : "));
-            Get("StartUp").SendMessage("onAppLovinEventReceived", "REWARDAPPROVEDINFO|2.5|coins");
+            // On a device whose numbers use a decimal comma, the reward still goes on.
+            var comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            (comma.NumberFormat.NumberDecimalSeparator, comma.NumberFormat.NumberGroupSeparator) = (",", " ");
+            System.Globalization.CultureInfo before = System.Globalization.CultureInfo.CurrentCulture;
+            System.Globalization.CultureInfo.CurrentCulture = comma;
+            try
+            {
+                Get("StartUp").SendMessage("onAppLovinEventReceived", "REWARDAPPROVEDINFO|2.5|coins");
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.CurrentCulture = before;
+            }
             Assert.Equal(1, receiver.Watched);
         }
 

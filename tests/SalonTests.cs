@@ -85,6 +85,10 @@ namespace Tests
             }
             Assert.True(AtSlot("Scissors"));
             Assert.True(Get("Scissors").GetComponent<BoxCollider2D>().enabled);
+
+            // Grabbed again before the return, the tool is not pulled home after its new drop.
+            Do("click spraycolor_Btn", "drag ColorSpray 1.5 -1", "drag ColorSpray 1.2 1.5", "wait 0.2");
+            Assert.True(System.Math.Abs(Get("ColorSpray").transform.position.y - 1.5f) < 0.01f);
         }
 
         [Fact]
