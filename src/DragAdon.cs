@@ -5,7 +5,7 @@ using UnityEngine;
 /// </summary>
 public class DragAdon : MonoBehaviour {
 	/// <summary>
-	/// Set while this add-on touches the face; each add-on has its own.
+	/// Set once this add-on touches the face, until it is picked up again; each add-on has its own.
 	/// </summary>
 	public bool isUP = false;
 	private Vector3 screenPoint;

@@ -52,7 +52,9 @@ public class SprayCollision : MonoBehaviour
             // The coroutine is started on the hair's controller, so hiding the tool does not stop
             // it. The release in SprayDrag has already grown the section the tool last touched.
             if (other.gameObject != GetComponent<SicssorCollision>().curHair)
+            {
                 other.GetComponent<HairScriptController>().StartCoroutine(other.GetComponent<HairScriptController>().GrowFunction(1.5f));
+            }
             for (int i = 0; i < other.transform.childCount; i++)
             {
                 other.transform.GetChild(i).GetComponent<SpriteRenderer>().color = Color.white;

@@ -47,7 +47,9 @@ public class StraightCllision : MonoBehaviour
             // Runs on the hair's controller so the coroutine outlives the hidden tool. The release in
             // StraighterDrag has already straightened the section the tool last touched.
             if (other.gameObject != GetComponent<SicssorCollision>().curHair)
+            {
                 other.GetComponent<HairScriptController>().StartCoroutine(other.GetComponent<HairScriptController>().StraightFunction(1.5f));
+            }
             for (int i = 0; i < other.transform.childCount; i++)
             {
                 other.transform.GetChild(i).GetComponent<SpriteRenderer>().color = Color.white;
