@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Example;
@@ -140,17 +141,17 @@ namespace Tests
             Assert.Equal(0, receiver.Watched);
             Assert.Contains(Printed, l => l.StartsWith("Error: function not set : "));
             // On a device whose numbers use a decimal comma, the reward still goes on.
-            var comma = (System.Globalization.CultureInfo)System.Globalization.CultureInfo.InvariantCulture.Clone();
+            var comma = (CultureInfo)CultureInfo.InvariantCulture.Clone();
             (comma.NumberFormat.NumberDecimalSeparator, comma.NumberFormat.NumberGroupSeparator) = (",", " ");
-            System.Globalization.CultureInfo before = System.Globalization.CultureInfo.CurrentCulture;
-            System.Globalization.CultureInfo.CurrentCulture = comma;
+            CultureInfo before = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = comma;
             try
             {
                 Get("StartUp").SendMessage("onAppLovinEventReceived", "REWARDAPPROVEDINFO|2.5|coins");
             }
             finally
             {
-                System.Globalization.CultureInfo.CurrentCulture = before;
+                CultureInfo.CurrentCulture = before;
             }
             Assert.Equal(1, receiver.Watched);
         }
