@@ -12,7 +12,7 @@ public class PopupForRateUs : MonoBehaviour
 		// Once rated, this returns before the counter update, so the count stops advancing.
 		if (PlayerPrefs.GetInt("AppRate", 0) == 1)
 		{
-			base.gameObject.SetActive(value: false);
+			gameObject.SetActive(false);
 			return;
 		}
 		ratePopupCount = PlayerPrefs.GetInt("ratePopupCount", 1);
@@ -20,7 +20,7 @@ public class PopupForRateUs : MonoBehaviour
 		// launches 3, 6, 9 and so on. All other launches hide it.
 		if (ratePopupCount % 3 != 0)
 		{
-			base.gameObject.SetActive(value: false);
+			gameObject.SetActive(false);
 		}
 		PlayerPrefs.SetInt("ratePopupCount", ratePopupCount + 1);
 	}

@@ -8,7 +8,7 @@ public class PrivacyPanelPopup : MonoBehaviour
 		// Only AcceptOurPrivacyPolicy stores consent; until then the panel shows on every start.
 		if (PlayerPrefs.GetInt("PrivacyPolicy", 0) == 1)
 		{
-			base.gameObject.SetActive(value: false);
+			gameObject.SetActive(false);
 		}
 	}
 

@@ -11,7 +11,7 @@ public class RewardedVideoPopupForConfirmation : MonoBehaviour
 	{
 		Debug.Log("Going to Deactive Object");
 		// This always starts hidden and must be activated elsewhere before it can be shown.
-		base.gameObject.SetActive(value: false);
+		gameObject.SetActive(false);
 	}
 
 	// Update is called once per frame

@@ -53,12 +53,12 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 			}
 			else
 			{
-				ToastHelper.ShowToast("Sorry,No Internet Connection", isLong: true);
+				ToastHelper.ShowToast("Sorry,No Internet Connection", true);
 			}
 		}
 		catch (Exception ex)
 		{
-			GeneralScript._instance.SendExceptionEmail(string.Empty + ex.Message, "function not set");
+			GeneralScript._instance.SendExceptionEmail(ex.Message, "function not set");
 		}
 	}
 
@@ -107,19 +107,19 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 							{
 								callBackObject.SendMessage("RewardedVideoFailed");
 							}
-							ToastHelper.ShowToast("Sorry,No Video Available", isLong: true);
+							ToastHelper.ShowToast("Sorry,No Video Available", true);
 						}
 					}
 				}
 			}
 			else
 			{
-				ToastHelper.ShowToast("Sorry,No Internet Connection", isLong: true);
+				ToastHelper.ShowToast("Sorry,No Internet Connection", true);
 			}
 		}
 		catch (Exception ex)
 		{
-			GeneralScript._instance.SendExceptionEmail(string.Empty + ex.Message, "function not set");
+			GeneralScript._instance.SendExceptionEmail(ex.Message, "function not set");
 		}
 	}
 
@@ -162,19 +162,19 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 							{
 								callBackObject.SendMessage("RewardedVideoFailed");
 							}
-							ToastHelper.ShowToast("Sorry,No Video Available", isLong: true);
+							ToastHelper.ShowToast("Sorry,No Video Available", true);
 						}
 					}
 				}
 			}
 			else
 			{
-				ToastHelper.ShowToast("Sorry,No Internet Connection", isLong: true);
+				ToastHelper.ShowToast("Sorry,No Internet Connection", true);
 			}
 		}
 		catch (Exception ex)
 		{
-			GeneralScript._instance.SendExceptionEmail(string.Empty + ex.Message, "function not set");
+			GeneralScript._instance.SendExceptionEmail(ex.Message, "function not set");
 		}
 	}
 
@@ -217,19 +217,19 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 							{
 								callBackObject.SendMessage("RewardedVideoFailed");
 							}
-							ToastHelper.ShowToast("Sorry,No Video Available", isLong: true);
+							ToastHelper.ShowToast("Sorry,No Video Available", true);
 						}
 					}
 				}
 			}
 			else
 			{
-				ToastHelper.ShowToast("Sorry,No Internet Connection", isLong: true);
+				ToastHelper.ShowToast("Sorry,No Internet Connection", true);
 			}
 		}
 		catch (Exception ex)
 		{
-			GeneralScript._instance.SendExceptionEmail(string.Empty + ex.Message, "function not set");
+			GeneralScript._instance.SendExceptionEmail(ex.Message, "function not set");
 		}
 	}
 
@@ -271,18 +271,18 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 						{
 							callBackObject.SendMessage("RewardedVideoFailed");
 						}
-						ToastHelper.ShowToast("Sorry,No Video Available", isLong: true);
+						ToastHelper.ShowToast("Sorry,No Video Available", true);
 					}
 				}
 			}
 			else
 			{
-				ToastHelper.ShowToast("Sorry,No Internet Connection", isLong: true);
+				ToastHelper.ShowToast("Sorry,No Internet Connection", true);
 			}
 		}
 		catch (Exception ex)
 		{
-			GeneralScript._instance.SendExceptionEmail(string.Empty + ex.Message, "function not set");
+			GeneralScript._instance.SendExceptionEmail(ex.Message, "function not set");
 		}
 	}
 
@@ -307,13 +307,13 @@ public class WatchRewardedVideoCaller : MonoBehaviour
 				{
 					callBackObject.SendMessage("RewardedVideoFailed");
 				}
-				ToastHelper.ShowToast("Rewarded Ad Failed", isLong: true);
+				ToastHelper.ShowToast("Rewarded Ad Failed", true);
 				break;
 			}
 		}
 		catch (Exception ex)
 		{
-			GeneralScript._instance.SendExceptionEmail(string.Empty + ex.Message, "function not set");
+			GeneralScript._instance.SendExceptionEmail(ex.Message, "function not set");
 		}
 	}
 }
