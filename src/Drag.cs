@@ -19,7 +19,7 @@ public class Drag : MonoBehaviour {
 	/// This static cut counter is shared by every Drag instance and is never reset in this class.
 	/// When it reaches 14, every drop shows Cut1.
 	/// </summary>
-	public static int c=0;
+	public static int CutCount=0;
 
 	public GameObject[] Hairs;
 	public GameObject[] HairsReplaced;
@@ -142,7 +142,7 @@ public class Drag : MonoBehaviour {
 			Cut_The_Hair_14 ();
 		}
 		
-		if (c >= 14) 
+		if (CutCount >= 14) 
 		{
 			Cut1.gameObject.SetActive(true);
 		}
@@ -171,7 +171,7 @@ public class Drag : MonoBehaviour {
 		// The counter and animation only respond if the piece is still showing. The tool is still
 		// hidden and the swap still scheduled either way.
 		if (Hairs [0].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut1.gameObject.SetActive(true);
 		}
 
@@ -188,7 +188,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_2()
 	{
 		if (Hairs [1].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut2.gameObject.SetActive(true);
 		}
 
@@ -201,7 +201,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_3()
 	{
 		if (Hairs [2].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut2.gameObject.SetActive(true);
 		}
 
@@ -214,7 +214,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_4()
 	{
 		if (Hairs [3].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut2.gameObject.SetActive(true);
 		}
 
@@ -227,7 +227,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_5()
 	{
 		if (Hairs [4].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut3.gameObject.SetActive(true);
 		}
 
@@ -240,7 +240,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_6()
 	{
 		if (Hairs [5].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut3.gameObject.SetActive(true);
 		}
 
@@ -253,7 +253,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_7()
 	{
 		if (Hairs [6].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut3.gameObject.SetActive(true);
 		}
 
@@ -268,7 +268,7 @@ public class Drag : MonoBehaviour {
 		// The second-stage cuts, 8 to 14, check the first replacement HairsReplaced[0..6] and swap
 		// it for HairsReplacedAgain.
 		if (HairsReplaced [0].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut1.gameObject.SetActive(true);
 		}
 
@@ -281,7 +281,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_9()
 	{
 		if (HairsReplaced [1].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut2.gameObject.SetActive(true);
 		}
 
@@ -294,7 +294,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_10()
 	{
 		if (HairsReplaced [2].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut2.gameObject.SetActive(true);
 		}
 
@@ -307,7 +307,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_11()
 	{
 		if (HairsReplaced [3].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut2.gameObject.SetActive(true);
 		}
 
@@ -320,7 +320,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_12()
 	{
 		if (HairsReplaced [4].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut3.gameObject.SetActive(true);
 		}
 
@@ -333,7 +333,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_13()
 	{
 		if (HairsReplaced [5].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut3.gameObject.SetActive(true);
 		}
 
@@ -346,7 +346,7 @@ public class Drag : MonoBehaviour {
 	private void Cut_The_Hair_14()
 	{
 		if (HairsReplaced [6].activeInHierarchy) {
-			c++;
+			CutCount++;
 			Cut3.gameObject.SetActive(true);
 		}
 

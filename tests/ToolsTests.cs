@@ -40,7 +40,7 @@ namespace Tests
             Do("drag StrandScissors -1 6.7", "wait 1.1");
             Assert.False(Shown("StrandCut3"));
             Assert.True(Shown("StrandCutAgain3"));
-            Assert.Equal(2, Drag.c);
+            Assert.Equal(2, Drag.CutCount);
         }
 
         [Fact]
@@ -55,7 +55,7 @@ namespace Tests
                 Cut(-3 + i);
             }
             Do("drag StrandScissors 3 6.7");
-            Assert.Equal(14, Drag.c);
+            Assert.Equal(14, Drag.CutCount);
             Assert.True(Shown("StrandScissorsCut1"));
             Assert.True(Shown("StrandScissorsCut3"));
         }
@@ -66,7 +66,7 @@ namespace Tests
             Do("drag StrandScissors 2.5 5", "wait 1.1");
             Assert.True(Home("StrandScissors", 0, 5.8f));
             Assert.True(Shown("Strand7"));
-            Assert.Equal(0, Drag.c);
+            Assert.Equal(0, Drag.CutCount);
         }
 
         [Fact]
